@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using NORSAREX.DeviceParamaterList.ParameterDefinitions;
+using NORSAREX.Enums;
+using NORSAREX.Utilities;
+
+namespace NORSAREX.DeviceParamaterList
+{
+    /// <summary>
+    /// Helper class
+    /// </summary>
+    public static class Helper
+    {
+        /// <summary>
+        /// Get Paramter List 
+        /// </summary>
+        /// <param name="content"></param>
+        /// <returns></returns>
+        public static List<ParameterDefinition> GetParameterDefinitionList(string content)
+        {
+            var parameterDefinitions = XMLUtil.DeserializeXmlContent<List<ParameterDefinition>>(content);
+            return parameterDefinitions;
+        }
+
+        /// <summary>
+        /// Generernate the Parameters Groups
+        /// </summary>
+        /// <param name="content"></param>
+        /// <returns></returns>
+        public static List<ParametersGroup> GenernateParametersGroups(string content)
+        {
+            var parameterGroups = XMLUtil.DeserializeXmlContent<List<ParametersGroup>>(content);
+            return parameterGroups;
+        }
+
+        /// <summary>
+        /// Filter the data and return the list
+        /// </summary>
+        /// <param name="parametersList"></param>
+        /// <param name="isShowingNonDefault"></param>
+        /// <param name="selectedParametersGroupValue"></param>
+        /// <param name="filterValue"></param>
+        /// <returns></returns>
+        public static List<ParameterDefinition> FilterParameters(List<ParameterDefinition> parametersList, bool isShowingNonDefault, int selectedParametersGroupValue, string filterValue)
+        {
+            var displayList = GroupParameters(parametersList, selectedParametersGroupValue);
+            displayList = SelectAllOrDefaultParameters(displayList, isShowingNonDefault, selectedParametersGroupValue);
+            if (!string.IsNullOrWhiteSpace(filterValue))
+                displayList = displayList.FindAll(p => p.ShortName.ToLower().Contains(filterValue.ToLower()) || p.Index.ToString().ToLower().Contains(filterValue.ToLower()));
+            return displayList;
+        }
+
+        /// <summary>
+        /// Filter the data by Group and return the list
+        /// </summary>
+        /// <param name="parametersList"></param>
+        /// <param name="gruopValue"></param>
+        /// <returns></returns>
+        static List<ParameterDefinition> GroupParameters(List<ParameterDefinition> parametersList, int gruopValue)
+        {
+            if ((ParameterGroup)gruopValue == ParameterGroup.AllParameters)
+                return parametersList;
+            return parametersList.FindAll(p => p.Group == gruopValue);
+        }
+
+        /// <summary>
+        /// Filter the data by disaplying All Parameters or non default and return the list
+        /// </summary>
+        /// <param name="parametersList"></param>
+        /// <param name="isShowingNonDefault"></param>
+        /// <param name="selectedParametersGroupValue"></param>
+        /// <returns></returns>
+        static List<ParameterDefinition> SelectAllOrDefaultParameters(List<ParameterDefinition> parametersList, bool isShowingNonDefault, int selectedParametersGroupValue)
+        {
+            var displayList = GroupParameters(parametersList, selectedParametersGroupValue);
+            if (isShowingNonDefault)
+                return displayList.FindAll(p => !p.Value.Equals(p.Default));
+            return displayList;
+        }
+    }
+}
