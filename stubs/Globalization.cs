@@ -14,6 +14,10 @@ namespace NORSAREX.Globalization
     public const string MinValueColumnHeader = "Min";
     public const string MaxValueColumnHeader = "Max";
     public const string DataTypeColumnHeader = "Data type";
+    public const string GroupTitle = "Group:";
+    public const string NonDefaultOnly = "Non-default only";
+    public const string FilterValueTitle = "Filter:";
+    public const string Print = "Print";
   }
 
   /// <summary>
