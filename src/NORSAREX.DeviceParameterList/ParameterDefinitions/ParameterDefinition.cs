@@ -3,12 +3,12 @@ using System;
 namespace NORSAREX.DeviceParamaterList.ParameterDefinitions
 {
     /// <summary>
-    /// Paraemter Definition
+    /// Parameter Definition
     /// </summary>
     public class ParameterDefinition
     {
         /// <summary>
-        /// Paramete Index
+        /// Parameter Index
         /// </summary>
         public int Index { get; set; }
 

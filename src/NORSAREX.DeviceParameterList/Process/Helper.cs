@@ -12,7 +12,7 @@ namespace NORSAREX.DeviceParamaterList
     public static class Helper
     {
         /// <summary>
-        /// Get Paramter List 
+        /// Get Parameter List 
         /// </summary>
         /// <param name="content"></param>
         /// <returns></returns>
@@ -23,11 +23,11 @@ namespace NORSAREX.DeviceParamaterList
         }
 
         /// <summary>
-        /// Generernate the Parameters Groups
+        /// Generate the Parameters Groups
         /// </summary>
         /// <param name="content"></param>
         /// <returns></returns>
-        public static List<ParametersGroup> GenernateParametersGroups(string content)
+        public static List<ParametersGroup> GenerateParametersGroups(string content)
         {
             var parameterGroups = XMLUtil.DeserializeXmlContent<List<ParametersGroup>>(content);
             return parameterGroups;
@@ -54,17 +54,17 @@ namespace NORSAREX.DeviceParamaterList
         /// Filter the data by Group and return the list
         /// </summary>
         /// <param name="parametersList"></param>
-        /// <param name="gruopValue"></param>
+        /// <param name="groupValue"></param>
         /// <returns></returns>
-        static List<ParameterDefinition> GroupParameters(List<ParameterDefinition> parametersList, int gruopValue)
+        static List<ParameterDefinition> GroupParameters(List<ParameterDefinition> parametersList, int groupValue)
         {
-            if ((ParameterGroup)gruopValue == ParameterGroup.AllParameters)
+            if ((ParameterGroup)groupValue == ParameterGroup.AllParameters)
                 return parametersList;
-            return parametersList.FindAll(p => p.Group == gruopValue);
+            return parametersList.FindAll(p => p.Group == groupValue);
         }
 
         /// <summary>
-        /// Filter the data by disaplying All Parameters or non default and return the list
+        /// Filter the data by displaying All Parameters or non default and return the list
         /// </summary>
         /// <param name="parametersList"></param>
         /// <param name="isShowingNonDefault"></param>

@@ -38,7 +38,7 @@ namespace NORSAREX.DeviceParamaterList.ViewMode
         /// <summary>
         /// Default column index
         /// </summary>
-        private const int DefaultolumnIndex = 3;
+        private const int DefaultColumnIndex = 3;
 
         /// <summary>
         /// Min Value Column Index
@@ -61,7 +61,7 @@ namespace NORSAREX.DeviceParamaterList.ViewMode
         private const int ColumnCount = 7;
 
         /// <summary>
-        /// The parameters cgf_
+        /// The parameters_
         /// </summary>
         private List<ParameterDefinition> parameters_;
 
@@ -100,7 +100,7 @@ namespace NORSAREX.DeviceParamaterList.ViewMode
         {
             ParametersList = parametersList;
             DisplayParametersList = parametersList;
-            ParametersGroups = Helper.GenernateParametersGroups(ParameterRes.ParameterGroup);
+            ParametersGroups = Helper.GenerateParametersGroups(ParameterRes.ParameterGroup);
             SelectedParametersGroup = ParametersGroups[0];
         }
 
@@ -237,12 +237,12 @@ namespace NORSAREX.DeviceParamaterList.ViewMode
         }
 
         /// <summary>
-        /// Sets the new gruop.
+        /// Sets the new group.
         /// </summary>
-        /// <param name="newGruop">The new gruop.</param>
-        public void SetSelectedGroup(ParametersGroup newGruop)
+        /// <param name="newGroup">The new group.</param>
+        public void SetSelectedGroup(ParametersGroup newGroup)
         {
-            SelectedParametersGroup = newGruop;
+            SelectedParametersGroup = newGroup;
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace NORSAREX.DeviceParamaterList.ViewMode
             row[NumberColumnIndex].Data = new TextData { ReportText = ParametersListRes.NumberColumnHeader };
             row[NameColumnIndex].Data = new TextData { ReportText = ParametersListRes.NameColumnHeader };
             row[ValueColumnIndex].Data = new TextData { ReportText = ParametersListRes.ValueColumnHeader };
-            row[DefaultolumnIndex].Data = new TextData { ReportText = ParametersListRes.DefaultColumnHeader };
+            row[DefaultColumnIndex].Data = new TextData { ReportText = ParametersListRes.DefaultColumnHeader };
             row[MinValueColumnIndex].Data = new TextData { ReportText = ParametersListRes.MinValueColumnHeader };
             row[MaxValueColumnIndex].Data = new TextData { ReportText = ParametersListRes.MaxValueColumnHeader };
             row[DataTypeColumnIndex].Data = new TextData { ReportText = ParametersListRes.DataTypeColumnHeader };
@@ -322,16 +322,16 @@ namespace NORSAREX.DeviceParamaterList.ViewMode
         /// <param name="resourceTable">The resource table.</param>
         void GenerateReportingData(TableData resourceTable)
         {
-            foreach (var paramter in DisplayParametersList)
+            foreach (var parameter in DisplayParametersList)
             {
                 var row = resourceTable.AddRow();
-                row[NumberColumnIndex].Data = new TextData { ReportText = paramter.Index.ToString() };
-                row[NameColumnIndex].Data = new TextData { ReportText = paramter.ShortName };
-                row[ValueColumnIndex].Data = new TextData { ReportText = paramter.Value };
-                row[DefaultolumnIndex].Data = new TextData { ReportText = paramter.Default };
-                row[MinValueColumnIndex].Data = new TextData { ReportText = paramter.MinValue };
-                row[MaxValueColumnIndex].Data = new TextData { ReportText = paramter.MaxValue };
-                row[DataTypeColumnIndex].Data = new TextData { ReportText = paramter.DataType };
+                row[NumberColumnIndex].Data = new TextData { ReportText = parameter.Index.ToString() };
+                row[NameColumnIndex].Data = new TextData { ReportText = parameter.ShortName };
+                row[ValueColumnIndex].Data = new TextData { ReportText = parameter.Value };
+                row[DefaultColumnIndex].Data = new TextData { ReportText = parameter.Default };
+                row[MinValueColumnIndex].Data = new TextData { ReportText = parameter.MinValue };
+                row[MaxValueColumnIndex].Data = new TextData { ReportText = parameter.MaxValue };
+                row[DataTypeColumnIndex].Data = new TextData { ReportText = parameter.DataType };
             }
         }
     }
