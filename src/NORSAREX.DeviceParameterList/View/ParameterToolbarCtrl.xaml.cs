@@ -14,7 +14,7 @@ namespace NORSAREX.DeviceParamaterList.View
   /// </summary>
   public partial class ParameterToolbarCtrl : ICleanable, IDisposable
   {
-    private ParametersListVM viewMode_;
+    private ParametersListVM viewModel_;
     public event EventHandler OnPrintButtonClick;
 
     /// <summary>
@@ -31,9 +31,9 @@ namespace NORSAREX.DeviceParamaterList.View
     public void Cleanup()
     {
       LcLogger.Debug(ToString(), "Enter into the cleanup of ParameterToolbarCtrl");
-      if (viewMode_ != null)
+      if (viewModel_ != null)
       {
-        viewMode_.Cleanup();
+        viewModel_.Cleanup();
       }
     }
 
@@ -52,16 +52,16 @@ namespace NORSAREX.DeviceParamaterList.View
     /// <param name="disposing">specify is disposing is required or not </param>
     private void Dispose(bool disposing)
     {
-      if (disposing && viewMode_ != null)
+      if (disposing && viewModel_ != null)
       {
-        viewMode_.Dispose();
+        viewModel_.Dispose();
       }
     }
 
     public void SetVm(ParametersListVM vm)
     {
-      viewMode_ = vm;
-      DataContext = viewMode_;
+      viewModel_ = vm;
+      DataContext = viewModel_;
     }
 
     private void Popup_Opened(object sender, EventArgs e)
@@ -91,7 +91,7 @@ namespace NORSAREX.DeviceParamaterList.View
         return;
       }
 
-      viewMode_.SetSelectedGroup(parameterGroup);
+      viewModel_.SetSelectedGroup(parameterGroup);
       OperationPopup.IsOpen = false;
     }
 

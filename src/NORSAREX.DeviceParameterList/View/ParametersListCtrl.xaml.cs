@@ -16,7 +16,7 @@ namespace NORSAREX.DeviceParamaterList.View
         /// <summary>
         /// The parameter list view model
         /// </summary>
-        private ParametersListVM viewMode_;
+        private ParametersListVM viewModel_;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ParametersListCtrl" /> class.
@@ -32,9 +32,9 @@ namespace NORSAREX.DeviceParamaterList.View
         public void Cleanup()
         {
             LcLogger.Debug(ToString(),"Enter into the cleanup of ParametersListCtrl");
-            if (viewMode_ != null)
+            if (viewModel_ != null)
             {
-                viewMode_.Cleanup();
+                viewModel_.Cleanup();
             }
         }
 
@@ -55,9 +55,9 @@ namespace NORSAREX.DeviceParamaterList.View
         {
             if (disposing)
             {
-                if (viewMode_ != null)
+                if (viewModel_ != null)
                 {
-                    viewMode_.Dispose();
+                    viewModel_.Dispose();
                 }
             }
         }
@@ -68,8 +68,8 @@ namespace NORSAREX.DeviceParamaterList.View
         /// <param name="vm">The vm.</param>
         internal void SetVm(ParametersListVM vm)
         {
-            viewMode_ = vm;
-            DataContext = viewMode_;
+            viewModel_ = vm;
+            DataContext = viewModel_;
         }
     }
 }
