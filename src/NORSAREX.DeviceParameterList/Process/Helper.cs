@@ -18,8 +18,7 @@ namespace NORSAREX.DeviceParamaterList
         /// <returns></returns>
         public static List<ParameterDefinition> GetParameterDefinitionList(string content)
         {
-            var parameterDefinitions = XMLUtil.DeserializeXmlContent<List<ParameterDefinition>>(content);
-            return parameterDefinitions;
+            return XMLUtil.DeserializeXmlContent<List<ParameterDefinition>>(content);
         }
 
         /// <summary>
@@ -29,8 +28,7 @@ namespace NORSAREX.DeviceParamaterList
         /// <returns></returns>
         public static List<ParametersGroup> GenerateParametersGroups(string content)
         {
-            var parameterGroups = XMLUtil.DeserializeXmlContent<List<ParametersGroup>>(content);
-            return parameterGroups;
+            return XMLUtil.DeserializeXmlContent<List<ParametersGroup>>(content);
         }
 
         /// <summary>

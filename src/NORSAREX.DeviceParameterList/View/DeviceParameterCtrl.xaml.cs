@@ -53,7 +53,7 @@ namespace NORSAREX.DeviceParamaterList.View
             {
                 if (parameters_ == null)
                 {
-                    parameters_ = Helper.GetParameterDefinitionList(NORSAREX.DeviceParamaterList.ParameterRes.Parameters);
+                    parameters_ = Helper.GetParameterDefinitionList(ParameterRes.Parameters);
                 }
                 return parameters_;
             }
