@@ -258,15 +258,15 @@ namespace NORSAREX.DeviceParamaterList.ViewMode
                 return reportCommand_ ??
                        (reportCommand_ = new DelegateCommand((param) =>
                        {
-                           ReportFunctionBlock();
+                           ReportParameters();
                        }));
             }
         }
 
         /// <summary>
-        /// The report Function Block
+        /// Reports the parameters shown
         /// </summary>
-        void ReportFunctionBlock()
+        void ReportParameters()
         {
             ReportingOption reportingOption;
             var reportingContent = new ReportingContent();
